@@ -427,9 +427,8 @@ public class Gamemanager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The fuel bar shows once arrowboxcouter passes 1. After the first second, 0.2 is taken off
-	/// the slider every frame, since TimerFuel is never reset; from 1 that reaches 0 in five
-	/// frames.
+	/// The fuel bar shows once arrowboxcouter passes 1. Each second, 0.2 is taken off the slider
+	/// and TimerFuel goes back to 0.
 	/// </summary>
 	void Update(){
 		
@@ -438,6 +437,7 @@ public class Gamemanager : MonoBehaviour {
 			TimerFuel += Time.deltaTime;
 			if (TimerFuel > 1f) {
 				Fuelcurrenthealth.value -= 0.2f;
+				TimerFuel = 0;
 			}
 		}
 		// Hides the bar at empty whatever arrowboxcouter is, but once arrowboxcouter is above 1

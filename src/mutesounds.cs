@@ -21,8 +21,8 @@ public GameObject enableButton;
 			muteButton.SetActive(false);
 			enableButton.SetActive(true);
 		}
-		// The flag is reset whatever was saved, so the first click after start always mutes.
-		muted = false;
+		// The flag follows what was saved, so the first click after start unmutes a saved mute.
+		muted = PlayerPrefs.GetString ("Sound") == "muted";
 	}
 	public void onClick()
 	{

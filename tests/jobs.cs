@@ -332,4 +332,34 @@ public class jobs
 		Assert.True (said ("ballons triger enterrrrrrrr"));
 		Assert.Equal (1, tagged ("baloon"));
 	}
+
+	[Fact]
+	public void the_fuel_bar_shows_drains_a_fifth_a_second_and_hides_when_empty ()
+	{
+		level (1);
+		run ("click startGamebowarrow");
+		Gamemanager.Instance.arrowboxcouter = 2;
+		run ("wait 1.1");
+		Assert.True (shown ("sliderobject"));
+		Slider fuel = find ("sliderobject").GetComponent<Slider> ();
+		Assert.Equal (0.8f, fuel.value, 3);
+		run ("wait 1");
+		Assert.Equal (0.6f, fuel.value, 3);
+		run ("wait 4.2");
+		Assert.False (shown ("sliderobject"));
+	}
+
+	[Fact]
+	public void the_sound_button_mutes_unmutes_and_is_remembered ()
+	{
+		run ("click onClick");
+		Assert.Equal ((0f, true, false, "muted"), (AudioListener.volume, shown ("muteButton"), shown ("enableButton"), PlayerPrefs.GetString ("Sound")));
+		run ("click onClick");
+		Assert.Equal ((1f, false, true, "enabled"), (AudioListener.volume, shown ("muteButton"), shown ("enableButton"), PlayerPrefs.GetString ("Sound")));
+
+		run ("click onClick", "click onplay", "click onbackfromlevelstomain");
+		Assert.True (shown ("muteButton"));
+		run ("click onClick");
+		Assert.Equal ((1f, "enabled"), (AudioListener.volume, PlayerPrefs.GetString ("Sound")));
+	}
 }
