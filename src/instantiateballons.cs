@@ -37,7 +37,7 @@ public class instantiateballons : MonoBehaviour {
 	{
 		
 		
-		GameObject Arrow = (GameObject)Instantiate(Ballons,transform.position,transform.rotation);
+		Instantiate(Ballons,transform.position,transform.rotation);
 		BallonNo+=1;
 		
 	}

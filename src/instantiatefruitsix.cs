@@ -37,7 +37,7 @@ public class instantiatefruitsix : MonoBehaviour {
 	{
 		
 		
-		GameObject Arrow = (GameObject)Instantiate(Ballons,transform.position,Quaternion.identity) as GameObject;
+		Instantiate(Ballons,transform.position,Quaternion.identity);
 		BallonNo+=1;
 		
 	}
